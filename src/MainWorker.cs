@@ -69,7 +69,7 @@ namespace ZalleDor {
                 pnlSections.Controls.Add(lblSecCtl[i]);
             }
 
-            cboBand.Items.AddRange(new object[] { "160", "80", "40", "20", "15", "10", "6", "2", "1.25", "70" });
+            cboBand.Items.AddRange(OtherMultiplierLists.Bands);
             cboMode.Items.AddRange(new object[] { "CW", "SSB", "FM", "RTTY" });
             cboBand.SelectedIndex = 0;
             cboMode.SelectedIndex = 0;

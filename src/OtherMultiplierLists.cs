@@ -6,9 +6,9 @@ namespace ZalleDor {
     internal class OtherMultiplierLists {
         /// <summary>
         /// The order of these bands sets the index PickBand uses to choose among the ten lists
-        /// passed to it, so the order must not change.
+        /// passed to it, so the order must not change. The main window offers these bands.
         /// </summary>
-        private static readonly string[] Bands = { "160", "80", "40", "20", "15", "10", "6", "2", "1.25", "70" };
+        internal static readonly string[] Bands = { "160", "80", "40", "20", "15", "10", "6", "2", "1.25", "70" };
 
         public static List<string> OtherMultipliersDX160 = new List<string>();
         public static List<string> OtherMultipliersDX80 = new List<string>();

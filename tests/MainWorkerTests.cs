@@ -90,8 +90,9 @@ namespace ZalleDor.Tests {
                 Assert.DoesNotContain("DX", (List<string>)field.GetValue(null));
             }
             Assert.Equal("", w.txtCall.Text);
-            Assert.Equal(4, File.ReadAllLines(Path.Combine(MainWorker.userPathSettings, "Log.txt")).Length);
-            Assert.Equal("W1AW,20,CW,CT,", File.ReadAllLines(Path.Combine(MainWorker.userPathSettings, "Log.txt"))[2]);
+            string[] log = File.ReadAllLines(Path.Combine(MainWorker.userPathSettings, "Log.txt"));
+            Assert.Equal(4, log.Length);
+            Assert.Equal("W1AW,20,CW,CT,", log[2]);
 
             // Sections and DX entities are kept per mode: another mode starts uncoloured and empty.
             w.cboMode.SelectedItem = "SSB";
