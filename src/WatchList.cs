@@ -52,11 +52,10 @@ namespace ZalleDor
                     {
                         WatchListRecord = new VariablesWatchListRecords();
 
-                        // Each line must yield at least two fields; a line with fewer throws, the
-                        // error box appears, and only the lines before it stay loaded.
+                        // A line with a call alone gets an empty description.
                         List<string> s = ZalleDor.StringFunctions.ParseCommaDelimitedData(OutLine);
                         WatchListRecord.Call = s[0];
-                        WatchListRecord.Description = s[1];
+                        WatchListRecord.Description = s.Count > 1 ? s[1] : "";
                         WatchListRecords.WatchlistRecords.Add(WatchListRecord);
                     }
                 }

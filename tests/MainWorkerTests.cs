@@ -52,7 +52,7 @@ namespace ZalleDor.Tests {
         [Fact]
         public void WatchListIsReadAtStartAndShownAsTheCallIsTyped() {
             Directory.CreateDirectory(Path.Combine(root, "ACLog"));
-            File.WriteAllLines(Path.Combine(root, "ACLog", "WatchList.txt"), new[] { "W1AW,\"Hiram, CT\"", "", "K4XYZ,Friend" });
+            File.WriteAllLines(Path.Combine(root, "ACLog", "WatchList.txt"), new[] { "W1AW,\"Hiram, CT\"", "", "N0CALL", "K4XYZ,Friend" });
             MainWorker w = Start();
 
             Assert.True(Directory.Exists(MainWorker.userPathSettings));
