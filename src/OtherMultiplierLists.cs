@@ -330,7 +330,7 @@ namespace ZalleDor {
             string mode = RigInterface.PH_CWorDig(Variables.currentMode);
             // Because method 0 is passed, the band is always "160". The section list therefore
             // depends only on the mode.
-            string band = DetermineBandValueForProperMultiplier(Variables.currentBand, RigInterface.PH_CWorDig(Variables.currentMode), 0);
+            string band = DetermineBandValueForProperMultiplier(Variables.currentBand, mode, 0);
             List<string> sections = SelectSectionList(band, mode);
             if (sections == null) {
                 return;
