@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using System.Net.Sockets;
-using System.Windows.Forms;
-using System.Diagnostics.CodeAnalysis;
-using System.CodeDom;
 
 namespace ZalleDor
 {

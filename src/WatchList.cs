@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Data.Odbc;
 
 namespace ZalleDor
 {
@@ -46,14 +45,14 @@ namespace ZalleDor
                 VariablesWatchListRecords WatchListRecord;
                 if (ApplicationPath.FileExists(path))
                 {
-                    OutLinesIn = ZalleDor.FileFunctions.ReadAsciiFile(path, true);
+                    OutLinesIn = FileFunctions.ReadAsciiFile(path, true);
 
                     foreach (string OutLine in OutLinesIn)
                     {
                         WatchListRecord = new VariablesWatchListRecords();
 
                         // A line with a call alone gets an empty description.
-                        List<string> s = ZalleDor.StringFunctions.ParseCommaDelimitedData(OutLine);
+                        List<string> s = StringFunctions.ParseCommaDelimitedData(OutLine);
                         WatchListRecord.Call = s[0];
                         WatchListRecord.Description = s.Count > 1 ? s[1] : "";
                         WatchListRecords.WatchlistRecords.Add(WatchListRecord);
